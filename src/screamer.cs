@@ -291,6 +291,7 @@ namespace screamer_c
             cboTermStopBits.SelectedIndex = 0;
             optAsc.Checked = true;
             chkLaunchTerm.Checked = true;
+            CommPort = int.Parse(txtComPort.Text);
         }
 
         //Convert ASCII to Dec value
