@@ -1402,6 +1402,7 @@ namespace screamer_c
             this.cmdOpen1 = new System.Windows.Forms.Button();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.button1 = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
             this.TextEntry = new System.Windows.Forms.TextBox();
             this.RTSCheckBox = new System.Windows.Forms.CheckBox();
             this.DTRCheckBox = new System.Windows.Forms.CheckBox();
@@ -1742,6 +1743,7 @@ namespace screamer_c
             // tabPage2
             // 
             this.tabPage2.Controls.Add(this.button1);
+            this.tabPage2.Controls.Add(this.button2);
             this.tabPage2.Controls.Add(this.TextEntry);
             this.tabPage2.Controls.Add(this.RTSCheckBox);
             this.tabPage2.Controls.Add(this.DTRCheckBox);
@@ -1778,6 +1780,16 @@ namespace screamer_c
             this.button1.Text = "Send";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // button2
+            // 
+            this.button2.Location = new System.Drawing.Point(653, 201);
+            this.button2.Name = "button2";
+            this.button2.Size = new System.Drawing.Size(43, 20);
+            this.button2.TabIndex = 34;
+            this.button2.Text = "Paint";
+            this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // TextEntry
             // 
@@ -2124,6 +2136,7 @@ namespace screamer_c
         private System.Windows.Forms.CheckBox DTRCheckBox;
         private System.Windows.Forms.CheckBox RTSCheckBox;
         private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button2;
         private System.Windows.Forms.TextBox TextEntry;
 
         #endregion

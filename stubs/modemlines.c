@@ -7,7 +7,7 @@
  * line bits are kept here for that file descriptor instead, and each change of DTR or RTS is
  * printed on stderr.
  *
- * Build: gcc -shared -fPIC -o stubs/bin/modemlines.so stubs/modemlines.c -ldl
+ * Build: gcc -shared -fPIC -o stubs/modemlines.so stubs/modemlines.c -ldl
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>

@@ -9,10 +9,7 @@ stubs=$(cd "$(dirname "$0")" && pwd)
 n=${1:-2}
 [ $# -gt 0 ] && shift
 
-if [ ! -f "$stubs/bin/modemlines.so" ]; then
-  mkdir -p "$stubs/bin"
-  gcc -shared -fPIC -o "$stubs/bin/modemlines.so" "$stubs/modemlines.c" -ldl
-fi
+[ -f "$stubs/modemlines.so" ] || gcc -shared -fPIC -o "$stubs/modemlines.so" "$stubs/modemlines.c" -ldl
 [ -f "$stubs/../src/bin/Debug/net48/screamer.exe" ] || dotnet build "$stubs/../src"
 [ -f "$stubs/pic/bin/Debug/net48/pic.exe" ] || dotnet build "$stubs/pic"
 
@@ -22,7 +19,7 @@ pids=$!
 trap 'kill $pids 2>/dev/null; rm -f "COM$n" "PIC$n"' EXIT
 while [ ! -e "COM$n" ] || [ ! -e "PIC$n" ]; do sleep 0.1; done
 
-LD_PRELOAD="$stubs/bin/modemlines.so" mono "$stubs/../src/bin/Debug/net48/screamer.exe" &
+LD_PRELOAD="$stubs/modemlines.so" mono "$stubs/../src/bin/Debug/net48/screamer.exe" &
 program=$!
 pids="$pids $program"
 # A command started with & reads /dev/null unless given another input: fd 3 is this console.
