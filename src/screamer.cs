@@ -500,14 +500,14 @@ namespace screamer_c
                     for (i = 0; i < (long)lCodeLines.Length; i++)
                     {
                         if (lCodeLines[i].Length == 0) lCodeLines[i] = "\0";
-                        if (lCodeLines[i].Substring(0, 1) != ":") lCodeLines[i] = "\0";
-                        if (lCodeLines[i].Substring(7, 2) == "04") lCodeLines[i] = "\0";
+                        else if (lCodeLines[i].Substring(0, 1) != ":") lCodeLines[i] = "\0";
+                        else if (lCodeLines[i].Substring(7, 2) == "04") lCodeLines[i] = "\0";
                     }
 
                     var itemsL = new List<string>();
                     foreach (string s in lCodeLines)
                     {
-                        if (s != null && s != "")
+                        if (s != null && s != "\0")
                         {
                             itemsL.Add(s);
                         }

@@ -53,6 +53,17 @@ namespace screamer_c.Tests
             }
         }
 
+        /// <summary>Answers the n-th byte received, counted from now, with the reply given for n.</summary>
+        public void Script(params (int after, byte[] reply)[] steps)
+        {
+            int count = 0;
+            Reply = b =>
+            {
+                count++;
+                return steps.FirstOrDefault(step => step.after == count).reply;
+            };
+        }
+
         public void Send(params byte[] bytes)
         {
             output.Write(bytes, 0, bytes.Length);
