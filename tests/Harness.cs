@@ -47,11 +47,6 @@ namespace screamer_c.Tests
             return (T)typeof(screamer).GetField(name, Private).GetValue(Form);
         }
 
-        public void Set(string name, object value)
-        {
-            typeof(screamer).GetField(name, Private).SetValue(Form, value);
-        }
-
         /// <summary>Calls a handler of the form as its control would.</summary>
         public void Call(string handler, string control, EventArgs e = null)
         {
