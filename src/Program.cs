@@ -11,7 +11,9 @@ namespace screamer_c
         [STAThread]
         static void Main()
         {
-            Application.Run(new screamer());
+            screamer form = new screamer();
+            form.FormClosed += (sender, e) => Environment.Exit(0);
+            Application.Run(form);
         }
     }
 }
