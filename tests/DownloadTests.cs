@@ -84,7 +84,7 @@ namespace screamer_c.Tests
             device.Send(5);
             device.Script((2, Location), (15, T), (36, T), (49, T));
 
-            Download(":020000040000FA", "", ":0603100011223344556682",
+            Download(":020000040000FA", "", "not a record", ":0603100011223344556682",
                 ":100000008312031300308A0004280000000000005F", ":02800000FF3F40", Record, ":00000001FF");
 
             // 19200 baud from 20 MHz: 20000000 / (16 * 19200) - 1 = 64.1, rounded to 64.
