@@ -533,6 +533,7 @@ namespace screamer_c
                 // or the last download left behind. The PIC broadcast is read at this speed before
                 // any other speed is agreed.
                 serialPort1 = new SerialPort("COM" + CommPort.ToString(), 9600, Parity.None, 8, StopBits.One); //just in case the screamer changes the baud rate, fixes out on the first timeout bug
+                serialPort1.PinChanged += new SerialPinChangedEventHandler(serialPort1_PinChanged);
                 serialPort1.Open();
                 cmdDownload1.Enabled = false;
                 cmdDownload2.Enabled = false;
@@ -569,6 +570,7 @@ namespace screamer_c
                         cmdOpen1.Enabled = true;
                         cmdOpen2.Enabled = true;
                         cmdOpen3.Enabled = true;
+                        serialPort1.Close();
                         return;
                     }
                     Application.DoEvents();
@@ -611,6 +613,7 @@ namespace screamer_c
                         cmdOpen1.Enabled = true;
                         cmdOpen2.Enabled = true;
                         cmdOpen3.Enabled = true;
+                        serialPort1.Close();
                         return;
                     }
                     Application.DoEvents();
@@ -634,6 +637,7 @@ namespace screamer_c
                         cmdOpen1.Enabled = true;
                         cmdOpen2.Enabled = true;
                         cmdOpen3.Enabled = true;
+                        serialPort1.Close();
                         return;
                     }
 
@@ -655,6 +659,7 @@ namespace screamer_c
                             cmdOpen1.Enabled = true;
                             cmdOpen2.Enabled = true;
                             cmdOpen3.Enabled = true;
+                            serialPort1.Close();
                             return;
                         }
                     }
@@ -693,6 +698,7 @@ namespace screamer_c
                         cmdOpen1.Enabled = true;
                         cmdOpen2.Enabled = true;
                         cmdOpen3.Enabled = true;
+                        serialPort1.Close();
                         return;
                     }
 
