@@ -981,12 +981,19 @@ namespace screamer_c
 
         private void Command1_Click(object sender, System.EventArgs e)
         {
-            //Convert string to UInt32
-            UInt32 Hex = Convert.ToUInt32(HexEntry.Text, 16);
-            //Send to pic
-            if (serialPort1.IsOpen)
+            try
             {
-                Output((int)Hex);
+                //Convert string to UInt32
+                UInt32 Hex = Convert.ToUInt32(HexEntry.Text, 16);
+                //Send to pic
+                if (serialPort1.IsOpen)
+                {
+                    Output((int)Hex);
+                }
+            }
+            catch (Exception exp)
+            {
+                MessageBox.Show(exp.Message);
             }
         }
 
