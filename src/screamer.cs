@@ -933,8 +933,8 @@ namespace screamer_c
                 cd1.Title = "Select a file ";
 
                 // The folder is taken from the saved path only when it has a backslash beyond the
-                // first character; otherwise the current directory is kept.
-                if (txtUserFile[index] != null && txtUserFile[index].LastIndexOf('\\') > 0)
+                // first character and still exists; otherwise the current directory is kept.
+                if (txtUserFile[index] != null && txtUserFile[index].LastIndexOf('\\') > 0 && Directory.Exists(Path.GetDirectoryName(txtUserFile[index])))
                 {
                     Environment.CurrentDirectory = Path.GetDirectoryName(txtUserFile[index]);
                 }
