@@ -366,9 +366,9 @@ namespace screamer_c
 
         private void cboTermStopBits_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (TermStopBits != Double.Parse(cboTermStopBits.Text))
+            if (TermStopBits != Double.Parse(cboTermStopBits.Text, System.Globalization.CultureInfo.InvariantCulture))
             {
-                TermStopBits = Double.Parse(cboTermStopBits.Text);
+                TermStopBits = Double.Parse(cboTermStopBits.Text, System.Globalization.CultureInfo.InvariantCulture);
 
                 if (TermMode)
                 {
@@ -1013,13 +1013,13 @@ namespace screamer_c
                 CommSpeed = double.Parse(settings[1]);
                 PICSpeed = double.Parse(settings[2]);
                 PICType = settings[3];
-                txtFile1.Text = settings[4];
-                txtFile2.Text = settings[5];
-                txtFile3.Text = settings[6];
+                txtFile1.Text = settings[4].Replace("|", ",");
+                txtFile2.Text = settings[5].Replace("|", ",");
+                txtFile3.Text = settings[6].Replace("|", ",");
                 TermBaud = Double.Parse(settings[7]);
                 TermDataBits = int.Parse(settings[8]);
                 TermParity = settings[9];
-                TermStopBits = Double.Parse(settings[10]);
+                TermStopBits = Double.Parse(settings[10], System.Globalization.CultureInfo.InvariantCulture);
                 TermType = settings[11];
                 TermEcho = Boolean.Parse(settings[12]);
                 TermAutoLaunch = Boolean.Parse(settings[13]);
@@ -1147,14 +1147,15 @@ namespace screamer_c
                 string sFile = Path.Combine(smyDir, "settings.txt");
                 string Delimiter = ",";
                 // Decimal commas are replaced with points because a comma is the field delimiter.
-                // Any path containing a comma would still shift every later field.
+                // Commas in paths are written as '|', which a Windows path cannot hold, and turned
+                // back when the settings are read.
                 string[] setFields = { CommPort.ToString(),
 				                     CommSpeed.ToString().Replace(",", "."),
 				                     PICSpeed.ToString().Replace(",", "."),
 				                     PICType,
-                                     txtFile1.Text,
-                                     txtFile2.Text,
-                                     txtFile3.Text,
+                                     txtFile1.Text.Replace(",", "|"),
+                                     txtFile2.Text.Replace(",", "|"),
+                                     txtFile3.Text.Replace(",", "|"),
                                      TermBaud.ToString().Replace(",", "."),
 				                     TermDataBits.ToString(),
 				                     TermParity,
