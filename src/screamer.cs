@@ -443,13 +443,13 @@ namespace screamer_c
             TextBox txtFile = null;
             Int64 i;
             String[] lCodeLines;
-            Int32 high = 0;
-            Int32 low;
-            Int32 address;
-            Int32 mtemp;
-            Int32 index;
+            Int32 byteCount = 0;
+            Int32 addressHigh;
+            Int32 addressLow;
+            Int32 recordType;
+            Int32 padCount;
             Int32 chk_sum;
-            Int32 loadOffset = 0;
+            Int32 bloaderHigh = 0;
 
             Int32[] RecData = new int[51];
 
@@ -470,7 +470,7 @@ namespace screamer_c
                     txtFile = txtFile3;
                 }
 
-                int interrupted = 0;
+                int loadedWords = 0;
                 byte[] outBuffer = new byte[100];
 
                 TermMode = false;
@@ -618,9 +618,9 @@ namespace screamer_c
                     }
                     Application.DoEvents();
                 }
-                byte[] bRecieved = Input(2);
-                loadOffset = bRecieved[0]; // get low byte
-                int stop = bRecieved[1]; // get high byte
+                byte[] bReceived = Input(2);
+                bloaderHigh = bReceived[0];
+                int bloaderLow = bReceived[1];
                 i = 0;
 
                 while (i < lCodeLines.Length)
@@ -667,12 +667,12 @@ namespace screamer_c
 
                     InfoLabel.Text = "Got response from PIC";
 
-                    // A 'T' means the last block was accepted. high still holds that block's data
-                    // byte count, so high / 2 is the number of code words it added.
+                    // A 'T' means the last block was accepted. byteCount still holds that block's
+                    // data byte count, so byteCount / 2 is the number of code words it added.
                     if (t == "T") //ASCII value for T
                     {
                         //Increment Loaded Byte Count
-                        interrupted += high / 2;
+                        loadedWords += byteCount / 2;
                     }
                     else if (t == '\u0007'.ToString()) //Dec value for "BEL"
                     {
@@ -710,7 +710,7 @@ namespace screamer_c
                         InfoLabel.Text = "Get next line from file";
                         //Get next line of code
                         lblCurrentBuffer.Text = lCodeLines[i];
-                        lblStatus.Text = "Loaded " + interrupted + " code words";
+                        lblStatus.Text = "Loaded " + loadedWords + " code words";
                         lblDownloadBarBG.Value = (int)i;
                         lblDownloadBarBG.Refresh();
                         Application.DoEvents();
@@ -720,41 +720,41 @@ namespace screamer_c
                         t = lCodeLines[i];
                         // Drops the leading ':' of the record.
                         t = t.Substring(1, t.Length - 1);
-                        //Convert To Ints / High is number of data bytes in line
-                        high = Hex_Convert(t.Substring(0, 2));
+                        //Convert To Ints / byteCount is number of data bytes in line
+                        byteCount = Hex_Convert(t.Substring(0, 2));
                         t = t.Substring(2, t.Length - 2);
-                        index = 0;
+                        padCount = 0;
 
-                        // Pads the block to a multiple of 8 bytes. Example: high = 10 gives index
-                        // = 6, so 16 bytes are sent. When high is already a multiple of 8, index
-                        // stays 0.
-                        while (((high + index) % 8) != 0) //If code isn't in the form of 8 words, add zeros at the end until it is.
+                        // Pads the block to a multiple of 8 bytes. Example: byteCount = 10 gives
+                        // padCount = 6, so 16 bytes are sent. When byteCount is already a multiple
+                        // of 8, padCount stays 0.
+                        while (((byteCount + padCount) % 8) != 0) //If code isn't in the form of 8 words, add zeros at the end until it is.
                         {
-                            index++;
+                            padCount++;
                         }
 
                         //Take out low/high and control bytes. this also increments t to point to the actual data
-                        low = Hex_Convert(t.Substring(0, 2));
+                        addressHigh = Hex_Convert(t.Substring(0, 2));
                         t = t.Substring(2, t.Length - 2);
-                        address = Hex_Convert(t.Substring(0, 2));
+                        addressLow = Hex_Convert(t.Substring(0, 2));
                         t = t.Substring(2, t.Length - 2);
 
                         // Turns the byte address into a word address split into two bytes. The odd
                         // bit of the high byte moves into bit 8 of the low part before both halve.
-                        // Example: 0x0310 gives low 0x03 and address 0x110, which halve to low 1
-                        // and address 0x88, that is word 0x188.
-                        if ((low % 2) != 0) //Odd addresses need 256 added to them
+                        // Example: 0x0310 gives addressHigh 0x03 and addressLow 0x110, which halve
+                        // to 1 and 0x88, that is word 0x188.
+                        if ((addressHigh % 2) != 0) //Odd addresses need 256 added to them
                         {
-                            address += 256;
+                            addressLow += 256;
                         }
 
-                        low = low / 2;
-                        address = address / 2;
+                        addressHigh = addressHigh / 2;
+                        addressLow = addressLow / 2;
 
                         // A record whose word address falls within 8 of the start given by the
                         // device, in the page the device reported, throws. The catch below
                         // restores the UI.
-                        if (low == loadOffset && address >= stop - 8) //check for overrun onto bootloader, this checks to make sure it doesnt overrun the bootloader space we should be loading next
+                        if (addressHigh == bloaderHigh && addressLow >= bloaderLow - 8) //check for overrun onto bootloader, this checks to make sure it doesnt overrun the bootloader space we should be loading next
                         {
                             if (lblDownload.Text != "HEX File too long")
                             {
@@ -766,7 +766,7 @@ namespace screamer_c
 
                             i++;
                         }
-                        else if (low >= 0x40) //check for overrun onto flash - no need to write to this space as youre loading your new code here
+                        else if (addressHigh >= 0x40) //check for overrun onto flash - no need to write to this space as youre loading your new code here
                         {
                             i++;
                         }
@@ -778,19 +778,19 @@ namespace screamer_c
 
                     // Record type byte. Type 1 ends the file, so the loop stops before that record
                     // is sent and ":S" is written.
-                    mtemp = Hex_Convert(t.Substring(0, 2));
+                    recordType = Hex_Convert(t.Substring(0, 2));
                     t = t.Substring(2, t.Length - 2);
-                    if (mtemp == 1)
+                    if (recordType == 1)
                     {
                         break;
                     }
 
                     // The header bytes of the sent frame count toward the checksum: the padded
                     // length, both address bytes and every data byte.
-                    chk_sum = high + index + low + address;
+                    chk_sum = byteCount + padCount + addressHigh + addressLow;
 
                     //Send message to PIC
-                    for (int x = 0; x <= ((high / 2) - 1); x++) //For length of real data 
+                    for (int x = 0; x <= ((byteCount / 2) - 1); x++) //For length of real data 
                     {
                         RecData[(x * 2) + 1] = Hex_Convert(t.Substring(0, 2));
                         t = t.Substring(2, t.Length - 2);
@@ -802,7 +802,7 @@ namespace screamer_c
 
                     //Poke 3Fh-FFh into the array
 
-                    for (int x = (high / 2); x <= ((index / 2) + (high / 2) - 1); x++) //For length of fluff data
+                    for (int x = (byteCount / 2); x <= ((padCount / 2) + (byteCount / 2) - 1); x++) //For length of fluff data
                     {
                         RecData[x * 2] = 63;
                         RecData[x * 2 + 1] = 255;
@@ -834,12 +834,12 @@ namespace screamer_c
                     // outBuffer, which holds 100 bytes.
                     int offset = 0;
                     outBuffer[offset++] = 0x3A;
-                    outBuffer[offset++] = (byte)(high + index);
-                    outBuffer[offset++] = (byte)(low);
-                    outBuffer[offset++] = (byte)address;
+                    outBuffer[offset++] = (byte)(byteCount + padCount);
+                    outBuffer[offset++] = (byte)addressHigh;
+                    outBuffer[offset++] = (byte)addressLow;
                     outBuffer[offset++] = (byte)chk_sum;
 
-                    for (int x = 0; x <= high + index - 1; x++)
+                    for (int x = 0; x <= byteCount + padCount - 1; x++)
                     {
                         outBuffer[offset++] = (byte)RecData[x];
                     }
@@ -848,7 +848,7 @@ namespace screamer_c
 
                     //Send array with check sum added
                     InfoLabel.Text = "Done sending block";
-                    //Quit if mtemp=01 (end of file)
+                    //Quit if recordType=01 (end of file)
                     i++; //Skips to next line
 
                 }
