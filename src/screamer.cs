@@ -497,7 +497,7 @@ namespace screamer_c
                     lCodeLines = File.ReadAllLines(InFile);
 
                     //Remove all lines that don't begin with ":"
-                    for (i = 0; i < (long)lCodeLines.Length; i++)
+                    for (i = 0; i < lCodeLines.Length; i++)
                     {
                         if (lCodeLines[i].Length == 0) lCodeLines[i] = "\0";
                         else if (lCodeLines[i].Substring(0, 1) != ":") lCodeLines[i] = "\0";
