@@ -1003,8 +1003,8 @@ namespace screamer_c
             {
                 lblDownload.Width = 0;
                 //-------------Settings-------------
-                string sFile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-                string settingsTextfile = System.IO.File.ReadAllText(Path.Combine(sFile, "settings.txt"));
+                string smyDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+                string settingsTextfile = System.IO.File.ReadAllText(Path.Combine(smyDir, "settings.txt"));
                 // Fields are comma separated and read by position; the order must match the array
                 // written in screamer_FormClosed.
                 string[] settings = settingsTextfile.Split(",".ToCharArray());
