@@ -1321,7 +1321,7 @@ namespace screamer_c
             SetText(tmp);
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void DTRCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             if (serialPort1.IsOpen)
                 serialPort1.DtrEnable = DTRCheckBox.Checked;
@@ -1832,7 +1832,7 @@ namespace screamer_c
             this.DTRCheckBox.TabIndex = 30;
             this.DTRCheckBox.Text = "DTR";
             this.DTRCheckBox.UseVisualStyleBackColor = true;
-            this.DTRCheckBox.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.DTRCheckBox.CheckedChanged += new System.EventHandler(this.DTRCheckBox_CheckedChanged);
             // 
             // Pins
             // 
