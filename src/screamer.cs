@@ -434,7 +434,6 @@ namespace screamer_c
         {
             #region Download
 
-            string InFile = "";
             /*
              * Initialize Variables
              */
@@ -493,8 +492,7 @@ namespace screamer_c
 
                 if (txtFile.Text != "")
                 {
-                    InFile = txtFile.Text;
-                    lCodeLines = File.ReadAllLines(InFile);
+                    lCodeLines = File.ReadAllLines(txtFile.Text);
 
                     //Remove all lines that don't begin with ":"
                     for (i = 0; i < lCodeLines.Length; i++)
