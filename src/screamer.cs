@@ -512,7 +512,7 @@ namespace screamer_c
                     }
                     lCodeLines = itemsL.ToArray();
 
-                    lblDownloadBarBG.Maximum = lCodeLines.Length - 1;
+                    prgDownload.Maximum = lCodeLines.Length - 1;
                 }
                 else
                 {
@@ -709,8 +709,8 @@ namespace screamer_c
                         //Get next line of code
                         lblCurrentBuffer.Text = lCodeLines[i];
                         lblStatus.Text = "Loaded " + loadedWords + " code words";
-                        lblDownloadBarBG.Value = (int)i;
-                        lblDownloadBarBG.Refresh();
+                        prgDownload.Value = (int)i;
+                        prgDownload.Refresh();
                         Application.DoEvents();
                         //Add a label displaying what line it is on of the hex.
                         label4.Text = "At " + i + " of " + (lCodeLines.Length - 1);
@@ -1401,7 +1401,7 @@ namespace screamer_c
             this.cboOscillator = new System.Windows.Forms.ComboBox();
             this.cboBaud = new System.Windows.Forms.ComboBox();
             this.txtComPort = new System.Windows.Forms.TextBox();
-            this.lblDownloadBarBG = new System.Windows.Forms.ProgressBar();
+            this.prgDownload = new System.Windows.Forms.ProgressBar();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.cmdBreak = new System.Windows.Forms.Button();
@@ -1474,7 +1474,7 @@ namespace screamer_c
             this.tabPage1.Controls.Add(this.cboOscillator);
             this.tabPage1.Controls.Add(this.cboBaud);
             this.tabPage1.Controls.Add(this.txtComPort);
-            this.tabPage1.Controls.Add(this.lblDownloadBarBG);
+            this.tabPage1.Controls.Add(this.prgDownload);
             this.tabPage1.Controls.Add(this.label3);
             this.tabPage1.Controls.Add(this.label2);
             this.tabPage1.Controls.Add(this.cmdBreak);
@@ -1647,12 +1647,12 @@ namespace screamer_c
             this.txtComPort.Text = "2";
             this.txtComPort.TextChanged += new System.EventHandler(this.txtComPort_TextChanged);
             // 
-            // lblDownloadBarBG
+            // prgDownload
             // 
-            this.lblDownloadBarBG.Location = new System.Drawing.Point(47, 298);
-            this.lblDownloadBarBG.Name = "lblDownloadBarBG";
-            this.lblDownloadBarBG.Size = new System.Drawing.Size(620, 19);
-            this.lblDownloadBarBG.TabIndex = 11;
+            this.prgDownload.Location = new System.Drawing.Point(47, 298);
+            this.prgDownload.Name = "prgDownload";
+            this.prgDownload.Size = new System.Drawing.Size(620, 19);
+            this.prgDownload.TabIndex = 11;
             // 
             // label3
             // 
@@ -2117,7 +2117,7 @@ namespace screamer_c
         private System.Windows.Forms.ComboBox cboOscillator;
         private System.Windows.Forms.ComboBox cboBaud;
         private System.Windows.Forms.TextBox txtComPort;
-        private System.Windows.Forms.ProgressBar lblDownloadBarBG;
+        private System.Windows.Forms.ProgressBar prgDownload;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button cmdBreak;
